@@ -46,7 +46,7 @@ namespace Ixdalin.Events.Domain.Models
         /// </summary>
         public static DomainResponse Failed(HttpStatusCode code, Exception exception)
         {
-            if ((int)code < 400)
+            if (code < HttpStatusCode.BadRequest)
             {
                 throw new ArgumentOutOfRangeException(nameof(code));
             }
