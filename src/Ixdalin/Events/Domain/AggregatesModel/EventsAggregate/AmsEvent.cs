@@ -86,8 +86,7 @@ namespace Ixdalin.Events.Domain.AggregatesModel.EventsAggregate
                 }
 
                 // Duplicate keys throw here, as does a null key.
-                var val = value.ToDictionary(x => x.Key, y => y.Value);
-                Payload = JsonConvert.SerializeObject(val);
+                Payload = JsonConvert.SerializeObject(value.ToDictionary(x => x.Key, y => y.Value));
             }
         }
 
